@@ -50,3 +50,4 @@ public class splashscreen: MonoBehaviour {
 	}
 	public void Main () {}
 }
+public enum Fade { In, Out }
