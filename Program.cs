@@ -1,5 +1,4 @@
-// The start: does what the scene would. It creates one object of each script, runs each Start,
-// then plays typed lines: a button name (Poop, Pee, Flush), messer or spider in view, or seconds.
+// The start, in the scene's place: one object of each script, each Start, then the typed lines.
 using System;
 using UnityEngine;
 
