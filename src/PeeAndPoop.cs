@@ -42,9 +42,9 @@ public class PeeAndPoop: MonoBehaviour {
 	}
 	public virtual IEnumerator Pooping()
 	{
-		((Component)this).audio.PlayOneShot(Poop);
+		audio.PlayOneShot(Poop);
 		yield return new WaitForSeconds(0.8f);
-		((Component)this).audio.PlayOneShot(Splash);
+		audio.PlayOneShot(Splash);
 		anzahl_poop++;
 		// Poops started by Monster also count here. The counters reset only when a threshold is
 		// met.
@@ -56,7 +56,7 @@ public class PeeAndPoop: MonoBehaviour {
 	}
 	public virtual void Peeing()
 	{
-		((Component)this).audio.PlayOneShot(Pee);
+		audio.PlayOneShot(Pee);
 		anzahl_pee++;
 		// This threshold needs more uses than the one in Pooping: 8 poops and 5 pees instead of 5
 		// and 3.
@@ -68,7 +68,7 @@ public class PeeAndPoop: MonoBehaviour {
 	}
 	public virtual void Flushing()
 	{
-		((Component)this).audio.PlayOneShot(Flush);
+		audio.PlayOneShot(Flush);
 	}
 	public virtual void Update()
 	{
@@ -81,7 +81,7 @@ public class PeeAndPoop: MonoBehaviour {
 				Peeing();
 			}
 			if (Input.GetButtonUp("Pee")) {
-				((Component)this).audio.Stop();
+				audio.Stop();
 			}
 			if (Input.GetButtonDown("Flush")) {
 				Flushing();

@@ -21,15 +21,15 @@ public class messer: MonoBehaviour {
 		// abgespielt limits the sequence to the first time the knife becomes visible.
 		if (abgespielt != 1) {
 			abgespielt = 1;
-			((Component)heartbeat).audio.volume = 0.8f;
-			((Component)heartbeat).audio.pitch = 1.5f;
-			((Component)this).rigidbody.useGravity = true;
-			((Component)this).audio.PlayOneShot(Messersound);
+			heartbeat.audio.volume = 0.8f;
+			heartbeat.audio.pitch = 1.5f;
+			rigidbody.useGravity = true;
+			audio.PlayOneShot(Messersound);
 			yield return new WaitForSeconds(2.5f);
 			int i = 16;
 			while (i > 0) {
 				yield return new WaitForSeconds(0.3f);
-				((Component)heartbeat).audio.volume = 0.05f * i;
+				heartbeat.audio.volume = 0.05f * i;
 				i--;
 			}
 		}

@@ -14,11 +14,11 @@ public class spider: MonoBehaviour {
 	}
 	public virtual IEnumerator OnBecameVisible()
 	{
-		((Component)this).animation.Play("taunt");
-		((Component)this).audio.PlayOneShot(Spidersound);
+		animation.Play("taunt");
+		audio.PlayOneShot(Spidersound);
 		// The taunt runs for one second before idle resumes. This repeats on every visibility.
 		yield return new WaitForSeconds(1);
-		((Component)this).animation.Play("idle");
+		animation.Play("idle");
 	}
 	public void Main () {}
 }
