@@ -12,13 +12,11 @@ public class splashscreen: MonoBehaviour {
 
 	public virtual IEnumerator Start()
 	{
-		int a;
 		Color _;
 		Color color = _ = guiObject.color;
-		float r;
 		// Alpha is cleared before the first wait so the splash stays hidden during the half-second
 		// delay.
-		color.a = r = a = 0;
+		color.a = 0;
 		Color color2;
 		guiObject.color = color2 = color;
 		yield return new WaitForSeconds(0.5f);
@@ -36,13 +34,11 @@ public class splashscreen: MonoBehaviour {
 		float step = 1f / timer;
 		while (i < 1.0f) {
 			i += step * Time.deltaTime;
-			float val;
 			Color _;
 			Color color = _ = guiObject.color;
-			float value;
 			// Lerp clamps i, so an overshoot on the last frame still lands on end; the 0.5 factor
 			// caps alpha at half.
-			color.a = value = val = Mathf.Lerp(start, end, i) * 0.5f;
+			color.a = Mathf.Lerp(start, end, i) * 0.5f;
 			Color color2;
 			guiObject.color = color2 = color;
 			yield return null;
